@@ -12,9 +12,9 @@ namespace BririRia
         public string GetLastFrameWorkInstalled()
         {
             string frameworkversion = "";
-            // Opening with an empty machine name targets the local registry; if the NDP key is
+            // Registry.LocalMachine is the local registry; if the NDP key is
             // absent, ndpKey is null and GetSubKeyNames throws, since there is no catch here.
-            using (RegistryKey ndpKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "").OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
+            using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\"))
             {
                 var versionNames = ndpKey.GetSubKeyNames();
                 if (versionNames.Count() > 0)
@@ -35,7 +35,7 @@ namespace BririRia
             try
             {
                 string sInstalledVersion = "";
-                using (RegistryKey ndpKey = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "").OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\SQLEXPRESS\MSSQLServer\"))
+                using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\SQLEXPRESS\MSSQLServer\"))
                 {
                     RegistryKey currentVersionKey = ndpKey.OpenSubKey(@"CurrentVersion");
                     // A missing CurrentVersion subkey or named instance makes a null dereference,
@@ -139,5 +139,28 @@ namespace BririRia
         [DllImport("fusion.dll")]
         internal static extern IntPtr CreateAssemblyCache(out IAssemblyCache ppAsmCache, int reserved);
 
+    }
+
+    //ASSEMBLY_INFO of fusion.dll
+    [StructLayout(LayoutKind.Sequential)]
+    struct AssemblyInfo
+    {
+        public int cbAssemblyInfo;
+        public int assemblyFlags;
+        public long assemblySizeInKB;
+        [MarshalAs(UnmanagedType.LPWStr)]
+        public string currentAssemblyPath;
+        public int cchBuf;
+    }
+
+    //IAssemblyCache of fusion.dll, up to QueryAssemblyInfo
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("e707dcde-d1cd-11d2-bab9-00c04f8eceae")]
+    interface IAssemblyCache
+    {
+        [PreserveSig]
+        IntPtr UninstallAssembly(int flags, [MarshalAs(UnmanagedType.LPWStr)] string assemblyName, IntPtr refData, out int disposition);
+
+        [PreserveSig]
+        IntPtr QueryAssemblyInfo(int flags, [MarshalAs(UnmanagedType.LPWStr)] string assemblyName, ref AssemblyInfo assemblyInfo);
     }
 }
