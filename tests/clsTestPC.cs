@@ -1,22 +1,53 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
 namespace BririRia.Tests
 {
-    // The PC the tests run on: its own run folder and Mono registry, outside the checkout
+    // The PC the tests run on: its own run folder and Mono registry outside the checkout, and the
+    // download site stand-in as its proxy
     static class clsTestPC
     {
-        public const string pLocalPathCyvoDorERP = @"D:\My Solution\Setup Requirement\CyvoDorERP.msi";
+        public const string pDownloadFolderPath = @"D:\My Solution\Setup Requirement\";
+        public const string pLocalPathCyvoDorERP = pDownloadFolderPath + "CyvoDorERP.msi";
         public static readonly string pRunFolder = Path.Combine(Path.GetTempPath(), "bririria-tests");
+        private static readonly string pSiteFolder = Path.Combine(pRunFolder, "site");
+        private static readonly string pTestFolder = Path.GetDirectoryName(typeof(clsTestPC).Assembly.Location);
+        private static readonly Process objSite;
 
         static clsTestPC()
         {
             Directory.CreateDirectory(pRunFolder);
             Directory.SetCurrentDirectory(pRunFolder);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(pRunFolder, "registry"));
+
+            objSite = Process.Start(new ProcessStartInfo("python3", "site.py \"" + pSiteFolder + "\"")
+            {
+                WorkingDirectory = pTestFolder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            AppDomain.CurrentDomain.ProcessExit += delegate { objSite.Kill(); };
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + objSite.StandardOutput.ReadLine());
+        }
+
+        // The setup stand-in on the site under pPath, pSize bytes long, linked where Process.Start looks for it
+        public static void PutOnSite(string pPath, long pSize)
+        {
+            string strFile = Path.Combine(pSiteFolder, "Download/Software", pPath), strName = Path.GetFileName(pPath);
+            Directory.CreateDirectory(Path.GetDirectoryName(strFile));
+            File.Copy(Path.Combine(pTestFolder, "setup.exe"), strFile, true);
+            using (FileStream objStream = File.OpenWrite(strFile))
+            {
+                objStream.SetLength(Math.Max(pSize, objStream.Length));
+            }
+            Directory.CreateDirectory("/My Solution/Setup Requirement");
+            Process.Start("ln", "-sfn \"" + pRunFolder + "/" + pDownloadFolderPath + strName + "\" \"/My Solution/Setup Requirement/" + strName + "\"").WaitForExit();
         }
 
         // A PC with only the given .NET versions under NDP and no setup downloaded
@@ -45,6 +76,39 @@ namespace BririRia.Tests
             frm.Show();
             Application.DoEvents();
             return frm;
+        }
+
+        public static void WaitFor(Func<bool> pDone)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!pDone() && sw.Elapsed.TotalSeconds < 60)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(pDone());
+        }
+
+        // Runs pClick, answering the message box it shows with the button pAnswer from a timer
+        public static void Answer(string pCaption, string pAnswer, Action pClick)
+        {
+            bool bAsked = false;
+            using (System.Windows.Forms.Timer tmrAnswer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                tmrAnswer.Tick += delegate
+                {
+                    Form frmMessage = Application.OpenForms.Cast<Form>().FirstOrDefault(frm => frm.Text == pCaption);
+                    if (frmMessage != null)
+                    {
+                        bAsked = true;
+                        tmrAnswer.Stop();
+                        frmMessage.Controls.Cast<Control>().OfType<Button>().First(btn => btn.Text == pAnswer).PerformClick();
+                    }
+                };
+                tmrAnswer.Start();
+                pClick();
+            }
+            Assert.True(bAsked);
         }
 
         public static T Find<T>(Form pForm, string pName) where T : Control

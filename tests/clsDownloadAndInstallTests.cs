@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace BririRia.Tests
+{
+    public class clsDownloadAndInstallTests
+    {
+        // What this x64 Linux PC asks the site for
+        private const string pWebPathCrystal = "64_bit/CRRedist2007_x64.msi";
+        private const string pWebPathCyvoDorERP = "App/CyvoDorERP.msi";
+
+        private static Button Click(frmDownloadAndInstall pForm, string pButton)
+        {
+            Button btnClicked = clsTestPC.Find<Button>(pForm, pButton);
+            btnClicked.PerformClick();
+            return btnClicked;
+        }
+
+        [Fact]
+        public void DownloadsEachClickedStepInTurn()
+        {
+            clsTestPC.NewPC("v4.0");
+            clsTestPC.PutOnSite(pWebPathCrystal, 1 << 20);
+            clsTestPC.PutOnSite(pWebPathCyvoDorERP, 1 << 20);
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                Click(frm, "btnStep4");
+                Click(frm, "btnStep5");
+                clsTestPC.WaitFor(() => clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize").Text == "DOWNLOAD COMPLETED");
+
+                Assert.Equal("DOWNLOAD COMPLETED", clsTestPC.Find<Label>(frm, "lblCrystalSize").Text);
+                clsTestPC.AssertStep(frm, 4, "INSTALL", true);
+                clsTestPC.AssertStep(frm, 5, "INSTALL", true);
+                Assert.Equal(1 << 20, new FileInfo(clsTestPC.pDownloadFolderPath + "CRRedist2007_x64.msi").Length);
+                Assert.Equal(1 << 20, new FileInfo(clsTestPC.pLocalPathCyvoDorERP).Length);
+            }
+        }
+
+        [Fact]
+        public void NoInternetStartsNoDownload()
+        {
+            clsTestPC.NewPC("v4.0");
+            IWebProxy objProxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try
+            {
+                using (frmDownloadAndInstall frm = clsTestPC.Open())
+                {
+                    clsTestPC.Answer("Internet", "OK", () => Click(frm, "btnStep5"));
+                    clsTestPC.AssertStep(frm, 5, "DOWNLOAD", true);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = objProxy;
+            }
+        }
+
+        [Fact]
+        public void StopDownloadingDeletesThePartialFile()
+        {
+            clsTestPC.NewPC("v4.0");
+            clsTestPC.PutOnSite(pWebPathCyvoDorERP, 20 << 20);
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                Label lblCyvoDorERPSize = clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize");
+                Click(frm, "btnStep5");
+                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text.StartsWith("Size"));
+                Click(frm, "btnStep5");
+                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text == "DOWNLOAD HAS BEEN CANCELED");
+
+                clsTestPC.AssertStep(frm, 5, "DOWNLOAD", true);
+                Assert.False(File.Exists(clsTestPC.pLocalPathCyvoDorERP));
+            }
+        }
+
+        [Fact]
+        public void InstallRunsTheDownloadedSetup()
+        {
+            clsTestPC.NewPC("v4.0");
+            clsTestPC.PutOnSite(pWebPathCyvoDorERP, 0);
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                Click(frm, "btnStep5");
+                clsTestPC.WaitFor(() => clsTestPC.Find<Button>(frm, "btnStep5").Text == "INSTALL");
+                Click(frm, "btnStep5");
+
+                clsTestPC.AssertStep(frm, 5, "INSTALLED", false);
+            }
+        }
+
+        [Fact]
+        public void InstallWithoutSetupSaysSo()
+        {
+            clsTestPC.NewPC("v4.0");
+            File.WriteAllText(clsTestPC.pLocalPathCyvoDorERP, "");
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                File.Delete(clsTestPC.pLocalPathCyvoDorERP);
+                clsTestPC.Answer("Not Found", "OK", () => Click(frm, "btnStep5"));
+                clsTestPC.AssertStep(frm, 5, "INSTALL", true);
+            }
+        }
+
+        [Fact]
+        public void OKWhileDownloadingAsksAndCancels()
+        {
+            clsTestPC.NewPC("v4.0");
+            clsTestPC.PutOnSite(pWebPathCyvoDorERP, 20 << 20);
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                Label lblCyvoDorERPSize = clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize");
+                Click(frm, "btnStep5");
+                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text.StartsWith("Size"));
+                clsTestPC.Answer("Downloading In Progress", "Yes", () => Click(frm, "btnOK"));
+
+                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text == "DOWNLOAD HAS BEEN CANCELED");
+                Assert.False(File.Exists(clsTestPC.pLocalPathCyvoDorERP));
+            }
+        }
+    }
+}
