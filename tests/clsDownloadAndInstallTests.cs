@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace BririRia.Tests
@@ -13,11 +12,9 @@ namespace BririRia.Tests
         private const string pWebPathCrystal = "64_bit/CRRedist2007_x64.msi";
         private const string pWebPathCyvoDorERP = "App/CyvoDorERP.msi";
 
-        private static Button Click(frmDownloadAndInstall pForm, string pButton)
+        private static void Click(frmDownloadAndInstall pForm, string pButton)
         {
-            Button btnClicked = clsTestPC.Find<Button>(pForm, pButton);
-            btnClicked.PerformClick();
-            return btnClicked;
+            clsTestPC.Find<Button>(pForm, pButton).PerformClick();
         }
 
         [Fact]
@@ -61,22 +58,34 @@ namespace BririRia.Tests
             }
         }
 
-        [Fact]
-        public void StopDownloadingDeletesThePartialFile()
+        // The window with step 5 downloading a setup large enough to still be running
+        private static frmDownloadAndInstall OpenDownloading()
         {
             clsTestPC.NewPC("v4.0");
             clsTestPC.PutOnSite(pWebPathCyvoDorERP, 20 << 20);
+            frmDownloadAndInstall frm = clsTestPC.Open();
+            Click(frm, "btnStep5");
+            clsTestPC.WaitFor(() => clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize").Text.StartsWith("Size"));
+            return frm;
+        }
 
-            using (frmDownloadAndInstall frm = clsTestPC.Open())
+        // The label is looked for first, as leaving takes the controls off the window
+        private static void WaitForCanceled(frmDownloadAndInstall pForm, Action pCancel)
+        {
+            Label lblCyvoDorERPSize = clsTestPC.Find<Label>(pForm, "lblCyvoDorERPSize");
+            pCancel();
+            clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text == "DOWNLOAD HAS BEEN CANCELED");
+            Assert.False(File.Exists(clsTestPC.pLocalPathCyvoDorERP));
+        }
+
+        [Fact]
+        public void StopDownloadingDeletesThePartialFile()
+        {
+            using (frmDownloadAndInstall frm = OpenDownloading())
             {
-                Label lblCyvoDorERPSize = clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize");
-                Click(frm, "btnStep5");
-                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text.StartsWith("Size"));
-                Click(frm, "btnStep5");
-                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text == "DOWNLOAD HAS BEEN CANCELED");
+                WaitForCanceled(frm, () => Click(frm, "btnStep5"));
 
                 clsTestPC.AssertStep(frm, 5, "DOWNLOAD", true);
-                Assert.False(File.Exists(clsTestPC.pLocalPathCyvoDorERP));
             }
         }
 
@@ -113,18 +122,9 @@ namespace BririRia.Tests
         [Fact]
         public void OKWhileDownloadingAsksAndCancels()
         {
-            clsTestPC.NewPC("v4.0");
-            clsTestPC.PutOnSite(pWebPathCyvoDorERP, 20 << 20);
-
-            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            using (frmDownloadAndInstall frm = OpenDownloading())
             {
-                Label lblCyvoDorERPSize = clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize");
-                Click(frm, "btnStep5");
-                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text.StartsWith("Size"));
-                clsTestPC.Answer("Downloading In Progress", "Yes", () => Click(frm, "btnOK"));
-
-                clsTestPC.WaitFor(() => lblCyvoDorERPSize.Text == "DOWNLOAD HAS BEEN CANCELED");
-                Assert.False(File.Exists(clsTestPC.pLocalPathCyvoDorERP));
+                WaitForCanceled(frm, () => clsTestPC.Answer("Downloading In Progress", "Yes", () => Click(frm, "btnOK")));
             }
         }
     }
