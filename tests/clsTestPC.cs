@@ -102,7 +102,7 @@ namespace BririRia.Tests
                     {
                         bAsked = true;
                         tmrAnswer.Stop();
-                        frmMessage.Controls.Cast<Control>().OfType<Button>().First(btn => btn.Text == pAnswer).PerformClick();
+                        frmMessage.Controls.OfType<Button>().First(btn => btn.Text == pAnswer).PerformClick();
                     }
                 };
                 tmrAnswer.Start();
