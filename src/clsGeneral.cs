@@ -93,11 +93,11 @@ namespace BririRia
                 request = (HttpWebRequest)WebRequest.Create("http://www.google.com");
                 request.Timeout = 6000;
                 response = (HttpWebResponse)request.GetResponse();
-                request.Abort();
-                response.Close();
-
                 if (response.StatusCode == HttpStatusCode.OK)
                     result = true;
+
+                request.Abort();
+                response.Close();
             }
             catch (WebException)
             {

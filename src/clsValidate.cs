@@ -36,8 +36,8 @@ namespace BririRia
             {
                 string sInstalledVersion = "";
                 using (RegistryKey ndpKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\SQLEXPRESS\MSSQLServer\"))
+                using (RegistryKey currentVersionKey = ndpKey.OpenSubKey(@"CurrentVersion"))
                 {
-                    RegistryKey currentVersionKey = ndpKey.OpenSubKey(@"CurrentVersion");
                     // A missing CurrentVersion subkey or named instance makes a null dereference,
                     // which the catch turns into an empty string, the same result as "not
                     // installed".

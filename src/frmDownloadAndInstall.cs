@@ -125,7 +125,7 @@ namespace BririRia
             string pOSName = clsOSVersionInfo.Name.ToString();
             string pVersion = objclsValidate.GetLastFrameWorkInstalled();
 
-            if (Convert.ToDouble(pVersion.Substring(0, 3)) >= 3.5)
+            if (Convert.ToDouble(pVersion.Substring(0, 3), System.Globalization.CultureInfo.InvariantCulture) >= 3.5)
             {
                 lblDotNet.Text = ".NET " + pVersion;
                 btnStep1.Enabled = false;
@@ -284,7 +284,10 @@ namespace BririRia
                         break;
                     case "STOP DOWNLOADING...":
                         btnStep1.Text = "DOWNLOAD";
-                        webClient.CancelAsync();
+                        if (btnAllInOne.IndexOf(btnStep1) > 0)
+                            btnAllInOne.Remove(btnStep1);
+                        else
+                            webClient.CancelAsync();
                         break;
                     case "INSTALL":
                         if (File.Exists(@"D:\My Solution\Setup Requirement\dotnetfx35.exe"))
@@ -393,8 +396,15 @@ namespace BririRia
         {
             sw.Reset();
 
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
+                // A failed download is cleaned up like a canceled one, with its reason
+                if (!e.Cancelled)
+                {
+                    btnAllInOne[0].Text = "DOWNLOAD";
+                    MessageBox.Show(e.Error.Message, "Download Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+
                 switch (btnAllInOne[0].Name.ToString())
                 {
                     case "btnStep1": // For .NET FRAMEWORK 3.5
@@ -531,10 +541,22 @@ namespace BririRia
             btnIntaller.Text = "INSTALLING...";
 
             Process process;
-            if (DoSilentInstall)
-                process = Process.Start(installerFilePath, "/q");
-            else
-                process = Process.Start(installerFilePath);
+            try
+            {
+                if (DoSilentInstall)
+                    process = Process.Start(installerFilePath, "/q");
+                else
+                    process = Process.Start(installerFilePath);
+            }
+            catch (Win32Exception ex)
+            {
+                // Setup could not be started, so it can be tried again
+                pInstallationInProgress = false;
+                btnIntaller.Enabled = true;
+                btnIntaller.Text = "INSTALL";
+                MessageBox.Show(ex.Message, "Install Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return success;
+            }
 
             pInstallerProgressBar.Style = ProgressBarStyle.Marquee;
             while (!process.HasExited)
@@ -577,7 +599,10 @@ namespace BririRia
                         break;
                     case "STOP DOWNLOADING...":
                         btnStep5.Text = "DOWNLOAD";
-                        webClient.CancelAsync();
+                        if (btnAllInOne.IndexOf(btnStep5) > 0)
+                            btnAllInOne.Remove(btnStep5);
+                        else
+                            webClient.CancelAsync();
                         break;
                     case "INSTALL":
                         if (File.Exists(@"D:\My Solution\Setup Requirement\CyvoDorERP.msi"))
@@ -611,7 +636,10 @@ namespace BririRia
                         break;
                     case "STOP DOWNLOADING...":
                         btnStep4.Text = "DOWNLOAD";
-                        webClient.CancelAsync();
+                        if (btnAllInOne.IndexOf(btnStep4) > 0)
+                            btnAllInOne.Remove(btnStep4);
+                        else
+                            webClient.CancelAsync();
                         break;
                     case "INSTALL":
                         // For Crystal MSI File
@@ -646,7 +674,10 @@ namespace BririRia
                         break;
                     case "STOP DOWNLOADING...":
                         btnStep3.Text = "DOWNLOAD";
-                        webClient.CancelAsync();
+                        if (btnAllInOne.IndexOf(btnStep3) > 0)
+                            btnAllInOne.Remove(btnStep3);
+                        else
+                            webClient.CancelAsync();
                         break;
                     case "INSTALL":
                         // For Setup with Silent installation
@@ -681,7 +712,10 @@ namespace BririRia
                         break;
                     case "STOP DOWNLOADING...":
                         btnStep2.Text = "DOWNLOAD";
-                        webClient.CancelAsync();
+                        if (btnAllInOne.IndexOf(btnStep2) > 0)
+                            btnAllInOne.Remove(btnStep2);
+                        else
+                            webClient.CancelAsync();
                         break;
                     case "INSTALL":
                         // For Setup without silent installation

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -34,14 +35,23 @@ namespace BririRia.Tests
         public void OlderDotNetAndNoSQLServerAreToDownload()
         {
             clsTestPC.NewPC("v2.0.50727");
-
-            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            // A PC whose decimal separator is a comma
+            CultureInfo objCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                Assert.Equal(".NET 3.5", clsTestPC.Find<Label>(frm, "lblDotNet").Text);
-                clsTestPC.AssertStep(frm, 1, "DOWNLOAD", true);
-                Assert.Equal("SQL SERVER", clsTestPC.Find<Label>(frm, "lblSQL").Text);
-                clsTestPC.AssertStep(frm, 2, "DOWNLOAD", true);
-                clsTestPC.AssertStep(frm, 3, "DOWNLOAD", true);
+                using (frmDownloadAndInstall frm = clsTestPC.Open())
+                {
+                    Assert.Equal(".NET 3.5", clsTestPC.Find<Label>(frm, "lblDotNet").Text);
+                    clsTestPC.AssertStep(frm, 1, "DOWNLOAD", true);
+                    Assert.Equal("SQL SERVER", clsTestPC.Find<Label>(frm, "lblSQL").Text);
+                    clsTestPC.AssertStep(frm, 2, "DOWNLOAD", true);
+                    clsTestPC.AssertStep(frm, 3, "DOWNLOAD", true);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = objCulture;
             }
         }
 

@@ -10,6 +10,7 @@ namespace BririRia.Tests
     {
         // What this x64 Linux PC asks the site for
         private const string pWebPathCrystal = "64_bit/CRRedist2007_x64.msi";
+        private const string pWebPathSQLMang = "SVR2008/64_Bit/SQLManagementStudio_x64_ENU.exe";
         private const string pWebPathCyvoDorERP = "App/CyvoDorERP.msi";
 
         private static void Click(frmDownloadAndInstall pForm, string pButton)
@@ -23,16 +24,21 @@ namespace BririRia.Tests
             clsTestPC.NewPC("v4.0");
             clsTestPC.PutOnSite(pWebPathCrystal, 1 << 20);
             clsTestPC.PutOnSite(pWebPathCyvoDorERP, 1 << 20);
+            clsTestPC.PutOnSite(pWebPathSQLMang, 1 << 20);
 
             using (frmDownloadAndInstall frm = clsTestPC.Open())
             {
                 Click(frm, "btnStep4");
                 Click(frm, "btnStep5");
+                // Stopped while it waits its turn, it leaves the queue and step 4 goes on
+                Click(frm, "btnStep3");
+                Click(frm, "btnStep3");
                 clsTestPC.WaitFor(() => clsTestPC.Find<Label>(frm, "lblCyvoDorERPSize").Text == "DOWNLOAD COMPLETED");
 
                 Assert.Equal("DOWNLOAD COMPLETED", clsTestPC.Find<Label>(frm, "lblCrystalSize").Text);
                 clsTestPC.AssertStep(frm, 4, "INSTALL", true);
                 clsTestPC.AssertStep(frm, 5, "INSTALL", true);
+                clsTestPC.AssertStep(frm, 3, "DOWNLOAD", true);
                 Assert.Equal(1 << 20, new FileInfo(clsTestPC.pDownloadFolderPath + "CRRedist2007_x64.msi").Length);
                 Assert.Equal(1 << 20, new FileInfo(clsTestPC.pLocalPathCyvoDorERP).Length);
             }
@@ -55,6 +61,24 @@ namespace BririRia.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = objProxy;
+            }
+        }
+
+        [Fact]
+        public void FailedDownloadSaysWhyAndKeepsNoFile()
+        {
+            clsTestPC.NewPC("v4.0");
+
+            using (frmDownloadAndInstall frm = clsTestPC.Open())
+            {
+                // Step 2's setup is not on the site
+                clsTestPC.Answer("Download Failed", "OK", () =>
+                {
+                    Click(frm, "btnStep2");
+                    clsTestPC.WaitFor(() => clsTestPC.Find<Label>(frm, "lblSQLSize").Text.StartsWith("DOWNLOAD "));
+                });
+                clsTestPC.AssertStep(frm, 2, "DOWNLOAD", true);
+                Assert.False(File.Exists(clsTestPC.pDownloadFolderPath + "SQLEXPR_x64_ENU.exe"));
             }
         }
 
@@ -115,6 +139,11 @@ namespace BririRia.Tests
             {
                 File.Delete(clsTestPC.pLocalPathCyvoDorERP);
                 clsTestPC.Answer("Not Found", "OK", () => Click(frm, "btnStep5"));
+                clsTestPC.AssertStep(frm, 5, "INSTALL", true);
+
+                // A setup that cannot be started
+                File.WriteAllText(clsTestPC.pLocalPathCyvoDorERP, "");
+                clsTestPC.Answer("Install Failed", "OK", () => Click(frm, "btnStep5"));
                 clsTestPC.AssertStep(frm, 5, "INSTALL", true);
             }
         }
