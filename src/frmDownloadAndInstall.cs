@@ -35,7 +35,7 @@ namespace BririRia
         {
             objclsGeneral = new clsGeneral();
 
-            // For SOL Server 2005 & 2008 R2
+            // For SQL Server 2005 & 2008 R2
             bool pReq2008SVR = objclsGeneral.IsRequired2008SVR();
             string pOSBit = clsOSVersionInfo.OSBits.ToString();
 
@@ -43,29 +43,29 @@ namespace BririRia
             {
                 if (pOSBit == "Bit32")
                 {
-                    // SOL SERVER 2005
+                    // SQL SERVER 2005
                     pTempLocSQLPath = @"D:\My Solution\Setup Requirement\SQLEXPR32.exe";
                     pTempWebSQLPath = @"http://www.setup-mirror.example/Download/Software/32_bit/SQLEXPR32.exe";
 
-                    // SOL SERVER 2005 STUDIO
+                    // SQL SERVER 2005 STUDIO
                     pTempLocSQLMangPath = @"D:\My Solution\Setup Requirement\SQLServer2005_SSMSEE.msi";
                     pTempWebSQLMangPath = @"http://www.setup-mirror.example/Download/Software/32_bit/SQLServer2005_SSMSEE.msi";
 
-                    // CRYSTAL REPORTS RUNTIME 2007 FOR SOL SERVER 2005
+                    // CRYSTAL REPORTS RUNTIME 2007 FOR SQL SERVER 2005
                     pTempLocCrystalPath = @"D:\My Solution\Setup Requirement\CRRedist2008_x86.msi";
                     pTempWebCrystalPath = @"http://www.setup-mirror.example/Download/Software/32_bit/CRRedist2008_x86.msi";
                 }
                 else if (pOSBit == "Bit64")
                 {
-                    // SOL SERVER 2005
+                    // SQL SERVER 2005
                     pTempLocSQLPath = @"D:\My Solution\Setup Requirement\SQLEXPR.exe";
                     pTempWebSQLPath = @"http://www.setup-mirror.example/Download/Software/64_bit/SQLEXPR.exe";
 
-                    // SOL SERVER 2005 STUDIO
+                    // SQL SERVER 2005 STUDIO
                     pTempLocSQLMangPath = @"D:\My Solution\Setup Requirement\SQLServer2005_SSMSEE_x64.msi";
                     pTempWebSQLMangPath = @"http://www.setup-mirror.example/Download/Software/64_bit/SQLServer2005_SSMSEE_x64.msi";
 
-                    // CRYSTAL REPORTS RUNTIME 2007 FOR SOL SERVER 2005
+                    // CRYSTAL REPORTS RUNTIME 2007 FOR SQL SERVER 2005
                     pTempLocCrystalPath = @"D:\My Solution\Setup Requirement\CRRedist2007_x64.msi";
                     pTempWebCrystalPath = @"http://www.setup-mirror.example/Download/Software/64_bit/CRRedist2007_x64.msi";
                 }
@@ -74,29 +74,29 @@ namespace BririRia
             {
                 if (pOSBit == "Bit32")
                 {
-                    // SOL SERVER 2008 R2
+                    // SQL SERVER 2008 R2
                     pTempLocSQLPath = @"D:\My Solution\Setup Requirement\SQLEXPR_x86_ENU.exe";
                     pTempWebSQLPath = @"http://setup-mirror.example/Download/Software/SVR2008/32_Bit/SQLEXPR_x86_ENU.exe";
 
-                    // SOL SERVER 2008 R2 STUDIO
+                    // SQL SERVER 2008 R2 STUDIO
                     pTempLocSQLMangPath = @"D:\My Solution\Setup Requirement\SQLManagementStudio_x86_ENU.exe";
                     pTempWebSQLMangPath = @"http://setup-mirror.example/Download/Software/SVR2008/32_Bit/SQLManagementStudio_x86_ENU.exe";
 
-                    // CRYSTAL REPORTS RUNTIME 2007 FOR SOL SERVER 2008 R2
+                    // CRYSTAL REPORTS RUNTIME 2007 FOR SQL SERVER 2008 R2
                     pTempLocCrystalPath = @"D:\My Solution\Setup Requirement\CRRedist2008_x86.msi";
                     pTempWebCrystalPath = @"http://www.setup-mirror.example/Download/Software/32_bit/CRRedist2008_x86.msi";
                 }
                 else if (pOSBit == "Bit64")
                 {
-                    // SOL SERVER 2008 R2
+                    // SQL SERVER 2008 R2
                     pTempLocSQLPath = @"D:\My Solution\Setup Requirement\SQLEXPR_x64_ENU.exe";
                     pTempWebSQLPath = @"http://setup-mirror.example/Download/Software/SVR2008/64_Bit/SQLEXPR_x64_ENU.exe";
 
-                    // SOL SERVER 2008 R2 STUDIO
+                    // SQL SERVER 2008 R2 STUDIO
                     pTempLocSQLMangPath = @"D:\My Solution\Setup Requirement\SQLManagementStudio_x64_ENU.exe";
                     pTempWebSQLMangPath = @"http://setup-mirror.example/Download/Software/SVR2008/64_Bit/SQLManagementStudio_x64_ENU.exe";
 
-                    // CRYSTAL REPORTS RUNTIME 2007 FOR SOL SERVER 2008 R2
+                    // CRYSTAL REPORTS RUNTIME 2007 FOR SQL SERVER 2008 R2
                     pTempLocCrystalPath = @"D:\My Solution\Setup Requirement\CRRedist2007_x64.msi";
                     pTempWebCrystalPath = @"http://www.setup-mirror.example/Download/Software/64_bit/CRRedist2007_x64.msi";
                 }
@@ -114,8 +114,8 @@ namespace BririRia
             }
             else
             {
-                ValidateSOLServerIsInstalled();
-                ValidateSOLStudioIsInstalled();
+                ValidateSQLServerIsInstalled();
+                ValidateSQLStudioIsInstalled();
             }
         }
 
@@ -139,7 +139,7 @@ namespace BririRia
             }
         }
 
-        private void ValidateSOLServerIsInstalled()
+        private void ValidateSQLServerIsInstalled()
         {
             objclsValidate = new clsValidate();
             string pSQLVersion = objclsValidate.GetSQLVersionInstalled();
@@ -160,7 +160,7 @@ namespace BririRia
             }
         }
 
-        private void ValidateSOLStudioIsInstalled()
+        private void ValidateSQLStudioIsInstalled()
         {
             objclsValidate = new clsValidate();
 
@@ -213,8 +213,8 @@ namespace BririRia
         private void ValidateAllApplication()
         {
             ValidateDotNetFramwork();
-            ValidateSOLServerIsInstalled();
-            ValidateSOLStudioIsInstalled();
+            ValidateSQLServerIsInstalled();
+            ValidateSQLStudioIsInstalled();
             ValidateCrystalReportInstalled();
             ValidateCampusERP();
         }
@@ -228,12 +228,12 @@ namespace BririRia
                     if (File.Exists(@"D:\My Solution\Setup Requirement\dotnetfx35.exe"))
                         btnStep1.Text = "INSTALL";
 
-                // SOL SERVER
+                // SQL SERVER
                 if (btnStep2.Enabled && (btnStep2.Text == "DOWNLOAD" || btnStep2.Text == "STOP DOWNLOADING..."))
                     if (File.Exists(pTempLocSQLPath))
                         btnStep2.Text = "INSTALL";
 
-                // SOL SERVER STUDIO
+                // SQL SERVER STUDIO
                 if (btnStep3.Enabled && (btnStep3.Text == "DOWNLOAD" || btnStep3.Text == "STOP DOWNLOADING..."))
                     if (File.Exists(pTempLocSQLMangPath))
                         btnStep3.Text = "INSTALL";
@@ -335,7 +335,7 @@ namespace BririRia
                     pbDotNet.Value = e.ProgressPercentage;
                     break;
 
-                case "btnStep2": // For SOL SERVER 2005
+                case "btnStep2": // For SQL SERVER 2005
                     lblSQLSize.Text = "";
 
                     lblSQLSize.Text = string.Format("Size : {0} MB's / {1} MB's ",
@@ -348,7 +348,7 @@ namespace BririRia
                     pbSQL.Value = e.ProgressPercentage;
                     break;
 
-                case "btnStep3": // For SOL SERVER STUDIO 2005
+                case "btnStep3": // For SQL SERVER STUDIO 2005
                     lblSQLMangSize.Text = "";
 
                     lblSQLMangSize.Text = string.Format("Size : {0} MB's / {1} MB's ",
@@ -416,7 +416,7 @@ namespace BririRia
                         lblSize.Text = "DOWNLOAD HAS BEEN CANCELED";
                         break;
 
-                    case "btnStep2": // For SOL SERVER 2005
+                    case "btnStep2": // For SQL SERVER 2005
                         if (File.Exists(pTempLocSQLPath))
                             File.Delete(pTempLocSQLPath);
 
@@ -425,7 +425,7 @@ namespace BririRia
                         lblSQLSize.Text = "DOWNLOAD HAS BEEN CANCELED";
                         break;
 
-                    case "btnStep3": // For SOL SERVER STUDIO 2005
+                    case "btnStep3": // For SQL SERVER STUDIO 2005
                         if (File.Exists(pTempLocSQLMangPath))
                             File.Delete(pTempLocSQLMangPath);
 
@@ -463,13 +463,13 @@ namespace BririRia
                         lblSize.Text = (btnStep1.Text == "INSTALL") ? "DOWNLOAD COMPLETED" : "0/0 MB";
                         break;
 
-                    case "btnStep2": // For SOL SERVER 2005
+                    case "btnStep2": // For SQL SERVER 2005
                         CheckIfAlreadyDownloaded();
                         pbSQL.Value = 0;
                         lblSQLSize.Text = (btnStep2.Text == "INSTALL") ? "DOWNLOAD COMPLETED" : "0/0 MB";
                         break;
 
-                    case "btnStep3": // For SOL SERVER STUDIO 2005
+                    case "btnStep3": // For SQL SERVER STUDIO 2005
                         CheckIfAlreadyDownloaded();
                         pbSQLMang.Value = 0;
                         lblSQLMangSize.Text = (btnStep3.Text == "INSTALL") ? "DOWNLOAD COMPLETED" : "0/0 MB";
@@ -503,11 +503,11 @@ namespace BririRia
                         DownloadFile(@"http://www.setup-mirror.example/Download/Software/dotnetfx35.exe", @"D:\My Solution\Setup Requirement\dotnetfx35.exe");
                         break;
 
-                    case "btnStep2": // For SOL SERVER 2005
+                    case "btnStep2": // For SQL SERVER 2005
                         DownloadFile(pTempWebSQLPath, pTempLocSQLPath);
                         break;
 
-                    case "btnStep3": // For SOL SERVER STUDIO 2005
+                    case "btnStep3": // For SQL SERVER STUDIO 2005
                         DownloadFile(pTempWebSQLMangPath, pTempLocSQLMangPath);
                         break;
 
@@ -653,7 +653,7 @@ namespace BririRia
         }
         #endregion
 
-        #region SOL SERVER STUDIO 2005
+        #region SQL SERVER STUDIO 2005
         private void btnStep3_Click(object sender, EventArgs e)
         {
             if (btnStep3.Enabled)
@@ -691,7 +691,7 @@ namespace BririRia
         }
         #endregion
 
-        #region SOL SERVER 2005
+        #region SQL SERVER 2005
         private void btnStep2_Click(object sender, EventArgs e)
         {
             if (btnStep2.Enabled)
