@@ -119,7 +119,7 @@ namespace BririRia
             }
         }
 
-        private void ValidateDotNetFramwork()
+        private void ValidateDotNetFramework()
         {
             objclsValidate = new clsValidate();
             string pOSName = clsOSVersionInfo.Name.ToString();
@@ -212,7 +212,7 @@ namespace BririRia
 
         private void ValidateAllApplication()
         {
-            ValidateDotNetFramwork();
+            ValidateDotNetFramework();
             ValidateSQLServerIsInstalled();
             ValidateSQLStudioIsInstalled();
             ValidateCrystalReportInstalled();
@@ -263,7 +263,7 @@ namespace BririRia
             CheckIfAlreadyDownloaded();
         }
         
-        #region .NET FRAEWORK 3.5
+        #region .NET FRAMEWORK 3.5
         private void btnStep1_Click(object sender, EventArgs e)
         {
             if (btnStep1.Enabled)
@@ -533,12 +533,12 @@ namespace BririRia
             return false;
         }
 
-        private bool InstallProgram(string installerFilePath, Button btnIntaller, ProgressBar pInstallerProgressBar, bool DoSilentInstall)
+        private bool InstallProgram(string installerFilePath, Button btnInstaller, ProgressBar pInstallerProgressBar, bool DoSilentInstall)
         {
             bool success = false;
             pInstallationInProgress = true;
-            btnIntaller.Enabled = false;
-            btnIntaller.Text = "INSTALLING...";
+            btnInstaller.Enabled = false;
+            btnInstaller.Text = "INSTALLING...";
 
             Process process;
             try
@@ -552,8 +552,8 @@ namespace BririRia
             {
                 // Setup could not be started, so it can be tried again
                 pInstallationInProgress = false;
-                btnIntaller.Enabled = true;
-                btnIntaller.Text = "INSTALL";
+                btnInstaller.Enabled = true;
+                btnInstaller.Text = "INSTALL";
                 MessageBox.Show(ex.Message, "Install Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return success;
             }
