@@ -109,13 +109,13 @@ namespace BririRia
                     {
                         try
                         {
-                            object value2 = subkey.GetValue("DisplayName");
-                            if (value2 != null)
+                            object displayName = subkey.GetValue("DisplayName");
+                            if (displayName != null)
                             {
-                                Installedsoftwares.Add(value2.ToString());
+                                Installedsoftwares.Add(displayName.ToString());
                                 // Matching is a case-sensitive substring test, so a short name can
                                 // match other products; the first match stops the scan.
-                                if (value2.ToString().Contains(pApplicationName))
+                                if (displayName.ToString().Contains(pApplicationName))
                                 {
                                     res = true;
                                     break;

@@ -522,11 +522,11 @@ namespace BririRia
             }
         }
 
-        private bool IsButtonAlreadyAdded(Button pButtonName)
+        private bool IsButtonAlreadyAdded(Button pButton)
         {
             foreach (Button btn in btnAllInOne)
             {
-                if (btn.Name.Equals(pButtonName.Name.ToString()))
+                if (btn.Name.Equals(pButton.Name.ToString()))
                     return true;
             }
 
