@@ -56,7 +56,7 @@ namespace BririRia
         public bool IsRequired2008SVR()
         {
             bool bResult = false;
-            string strFullName = clsOSVersionInfo.Name.ToString();
+            string strFullName = clsOSVersionInfo.Name;
             if (strFullName == "Windows XP" || strFullName == "Windows Server 2003" || strFullName == "Windows Vista" || strFullName == "Windows Server 2008" || strFullName == "Windows 7" || strFullName == "Windows Server 2008 R2")
                 bResult = false;
             else

@@ -22,7 +22,7 @@ namespace BririRia
                     // The last subkey name in enumeration order is taken as the newest version; no
                     // numeric comparison is made, so the result depends on the order the registry
                     // returns.
-                    frameworkversion = versionNames[versionNames.Count() - 1].ToString();
+                    frameworkversion = versionNames[versionNames.Count() - 1];
                     // Replace drops every "v" in the name, not only the leading one, e.g.
                     // "v4.0.30319" becomes "4.0.30319".
                     if (frameworkversion.StartsWith("v")) frameworkversion = frameworkversion.Replace("v", "");

@@ -122,7 +122,6 @@ namespace BririRia
         private void ValidateDotNetFramework()
         {
             objclsValidate = new clsValidate();
-            string pOSName = clsOSVersionInfo.Name.ToString();
             string pVersion = objclsValidate.GetLastFrameWorkInstalled();
 
             if (Convert.ToDouble(pVersion.Substring(0, 3), System.Globalization.CultureInfo.InvariantCulture) >= 3.5)
@@ -322,7 +321,7 @@ namespace BririRia
 
         void ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            switch (btnAllInOne[0].Name.ToString())
+            switch (btnAllInOne[0].Name)
             {
                 case "btnStep1": // For .NET FRAMEWORK 3.5
                     lblSize.Text = "";
@@ -405,7 +404,7 @@ namespace BririRia
                     MessageBox.Show(e.Error.Message, "Download Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                switch (btnAllInOne[0].Name.ToString())
+                switch (btnAllInOne[0].Name)
                 {
                     case "btnStep1": // For .NET FRAMEWORK 3.5
                         if (File.Exists(@"D:\My Solution\Setup Requirement\dotnetfx35.exe"))
@@ -455,7 +454,7 @@ namespace BririRia
             }
             else
             {
-                switch (btnAllInOne[0].Name.ToString())
+                switch (btnAllInOne[0].Name)
                 {
                     case "btnStep1": // For .NET FRAMEWORK 3.5
                         CheckIfAlreadyDownloaded();
@@ -497,7 +496,7 @@ namespace BririRia
         {
             if (!webClient.IsBusy && btnAllInOne.Count > 0)
             {
-                switch (btnAllInOne[0].Name.ToString())
+                switch (btnAllInOne[0].Name)
                 {
                     case "btnStep1": // For .NET FRAMEWORK 3.5
                         DownloadFile(@"http://www.setup-mirror.example/Download/Software/dotnetfx35.exe", @"D:\My Solution\Setup Requirement\dotnetfx35.exe");
@@ -526,7 +525,7 @@ namespace BririRia
         {
             foreach (Button btn in btnAllInOne)
             {
-                if (btn.Name.Equals(pButton.Name.ToString()))
+                if (btn.Name.Equals(pButton.Name))
                     return true;
             }
 
