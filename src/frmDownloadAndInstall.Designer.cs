@@ -3,13 +3,11 @@ namespace BririRia
     partial class frmDownloadAndInstall
     {
         /// <summary>
-        /// ReSharper disable InconsistentNaming
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// ReSharper restore InconsistentNaming
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
